@@ -1,0 +1,80 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ScreenRuler.Properties;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ScreenRuler.Tests
+{
+    /// <summary>
+    /// Starts formMain as Program does, on default settings kept away from the real user's, and
+    /// closes every form it opened when the test ends.
+    /// </summary>
+    public abstract class Ui : IDisposable
+    {
+        static Ui()
+        {
+            // Mono keeps user.config under XDG_DATA_HOME.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "ScreenRuler.Tests"));
+        }
+
+        protected Ui()
+        {
+            Settings.Default.Reset();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
+
+        protected static formMain Start()
+        {
+            formMain form = new formMain();
+            form.Show();
+            Pump(300);
+            return form;
+        }
+
+        /// <summary>Runs the message loop, with the hook's and the form's timers, for ms milliseconds.</summary>
+        protected static void Pump(int ms)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>A control, menu item or component of formMain by its name.</summary>
+        protected static T Get<T>(formMain form, string name)
+        {
+            return (T)typeof(formMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        protected static T Layer<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        protected static int Centre(Form layer)
+        {
+            return layer.Top + layer.Height / 2;
+        }
+
+        protected static void Run(string file, string arguments)
+        {
+            Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }).WaitForExit();
+        }
+    }
+}
