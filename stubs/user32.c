@@ -4,7 +4,8 @@
  * these calls belong to; on X they are answered from the X server:
  * the focus window stands for the foreground window and the focused control, a CARDINAL[2]
  * property CARET_POS on it (x, y in client coordinates) for the caret, which X does not have,
- * and WS_EX_TRANSPARENT for an empty input shape, so that clicks pass to the windows beneath.
+ * WS_EX_TRANSPARENT for an empty input shape, so that clicks pass to the windows beneath, and
+ * WS_EX_TOOLWINDOW for a window that the window manager leaves alone.
  */
 #define _GNU_SOURCE
 #include <string.h>
@@ -18,6 +19,7 @@ typedef struct { int x, y; } POINT;
 
 #define GWL_EXSTYLE (-20)
 #define WS_EX_TRANSPARENT 0x20
+#define WS_EX_TOOLWINDOW 0x80
 
 static Display *display;
 static XErrorHandler previousHandler;
@@ -119,15 +121,22 @@ void *SendMessage(Window w, int msg, void *wParam, void *lParam) { return 0; }
 
 unsigned int GetCurrentThreadId(void) { return (unsigned int)syscall(SYS_gettid); }
 
-/* WS_EX_TRANSPARENT empties the input shape of the window and of each window that holds it. */
+/*
+ * WS_EX_TRANSPARENT empties the input shape of the window and of each window that holds it;
+ * WS_EX_TOOLWINDOW keeps them from the window manager, so no frame, taskbar or task switcher.
+ */
 int SetWindowLong(Window w, int index, int value)
 {
     Window root, parent, *children;
     unsigned int n;
-    if (index != GWL_EXSTYLE || !(value & WS_EX_TRANSPARENT) || !OpenDisplay())
+    XSetWindowAttributes attributes = { .override_redirect = True };
+    if (index != GWL_EXSTYLE || !OpenDisplay())
         return 0;
     while (w && w != DefaultRootWindow(display)) {
-        XShapeCombineRectangles(display, w, ShapeInput, 0, 0, NULL, 0, ShapeSet, Unsorted);
+        if (value & WS_EX_TRANSPARENT)
+            XShapeCombineRectangles(display, w, ShapeInput, 0, 0, NULL, 0, ShapeSet, Unsorted);
+        if (value & WS_EX_TOOLWINDOW)
+            XChangeWindowAttributes(display, w, CWOverrideRedirect, &attributes);
         if (!XQueryTree(display, w, &root, &parent, &children, &n))
             break;
         if (children)
