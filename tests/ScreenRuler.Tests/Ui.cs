@@ -17,15 +17,22 @@ namespace ScreenRuler.Tests
     /// </summary>
     public abstract class Ui : IDisposable
     {
+        private static readonly string settingsFolder = Path.Combine(Path.GetTempPath(), "ScreenRuler.Tests");
+
         static Ui()
         {
             // Mono keeps user.config under XDG_DATA_HOME.
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "ScreenRuler.Tests"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", settingsFolder);
         }
 
+        /// <summary>Each test starts as the program does the first time: with no saved settings.</summary>
         protected Ui()
         {
-            Settings.Default.Reset();
+            if (Directory.Exists(settingsFolder))
+            {
+                Directory.Delete(settingsFolder, true);
+            }
+            Settings.Default.Reload();
         }
 
         public virtual void Dispose()
@@ -60,6 +67,12 @@ namespace ScreenRuler.Tests
         protected static T Get<T>(formMain form, string name)
         {
             return (T)typeof(formMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Raises an event of a control or component as its own input would, e.g. "OnClick".</summary>
+        protected static void Raise(object target, string method, EventArgs e)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
 
         protected static T Layer<T>() where T : Form
