@@ -22,10 +22,8 @@ namespace ScreenRuler
             // formLayer
             // 
             this.ClientSize = new System.Drawing.Size(300, 20);
-            this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "formLayer";
-            this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.ResumeLayout(false);

@@ -34,7 +34,7 @@ namespace ScreenRuler
         }
 
         /// <summary>
-        /// Mono does not hand the extended styles on to the window system, so they are applied
+        /// Mono does not apply these extended styles to the X window, so they are applied
         /// once more through SetWindowLong, which Windows answers with the same styles.
         /// </summary>
         protected override void OnHandleCreated(EventArgs e)

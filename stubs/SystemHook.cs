@@ -50,11 +50,11 @@ namespace LogicNP.ShellObjects
             get { return timerPoll.Enabled; }
             set
             {
-                if (value && display == IntPtr.Zero)
+                if (display == IntPtr.Zero)
                 {
                     display = XOpenDisplay(IntPtr.Zero);
-                    XQueryKeymap(display, lastKeys);
                 }
+                XQueryKeymap(display, lastKeys);
                 lastPosition = Control.MousePosition;
                 timerPoll.Enabled = value;
             }

@@ -209,6 +209,7 @@ namespace ScreenRuler.Tests
                 {
                     timer.Stop();
                     caption = box.Text;
+                    // Mono's message box keeps its text in msgbox_text.
                     message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     box.Close();
                 }
