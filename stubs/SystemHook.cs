@@ -68,9 +68,10 @@ namespace LogicNP.ShellObjects
 
         private void timerPoll_Tick(object sender, EventArgs e)
         {
-            if (Control.MousePosition != lastPosition)
+            Point position = Control.MousePosition;
+            if (position != lastPosition)
             {
-                lastPosition = Control.MousePosition;
+                lastPosition = position;
                 if (MouseMove != null)
                 {
                     MouseMove(this, new MouseHookEventArgs());
