@@ -1148,7 +1148,7 @@ namespace ScreenRuler
         /// <summary>
         /// Enables the outside colour and shading controls when at least one shade box is checked
         /// and disables them when neither is, the same rule UpdateUIState applies in ruler and
-        /// underline modes.
+        /// underline modes. The tray shade items are ticked to match the boxes.
         /// </summary>
         private void CheckShadeBoxStatus()
         {
@@ -1171,6 +1171,9 @@ namespace ScreenRuler
                     buttonOutsideColour.Enabled = true;
                 }
 
+                //Update the context menu.
+                this.shadeAboveRulerToolStripMenuItem.Checked = this.checkBoxAbove.Checked;
+                this.shadeBelowRulerToolStripMenuItem.Checked = this.checkBoxBelow.Checked;
             }
             catch { }
         }

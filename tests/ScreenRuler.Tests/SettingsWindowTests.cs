@@ -129,9 +129,11 @@ namespace ScreenRuler.Tests
         public void ShadeBoxesAndTrayItemsShowHideAndStoreTheShadesPerMode()
         {
             formMain form = Start();
+            ToolStripMenuItem above = Get<ToolStripMenuItem>(form, "shadeAboveRulerToolStripMenuItem");
             ToolStripMenuItem below = Get<ToolStripMenuItem>(form, "shadeBelowRulerToolStripMenuItem");
 
             Get<CheckBox>(form, "checkBoxAbove").Checked = false;
+            Assert.False(above.Checked);
             Assert.False(Layer<formTop>().Visible);
             Assert.False(Settings.Default.ShadeAbove);
             Assert.True(Get<TrackBar>(form, "trackBarOutsideShading").Enabled);
@@ -145,6 +147,7 @@ namespace ScreenRuler.Tests
 
             Get<RadioButton>(form, "radioButtonUnderline").PerformClick();
             Assert.True(Layer<formTop>().Visible && Layer<formBottom>().Visible);
+            Assert.True(above.Checked && below.Checked);
             Assert.True(Get<Button>(form, "buttonOutsideColour").Enabled);
         }
 
