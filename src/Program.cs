@@ -13,7 +13,10 @@ namespace ScreenRuler
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new formMain());
+            formMain form = new formMain();
+            // Mono loses the end of Application.Run when the form closes inside Application.DoEvents.
+            form.FormClosed += delegate { Application.ExitThread(); };
+            Application.Run(form);
         }
     }
 }

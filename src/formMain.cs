@@ -198,6 +198,10 @@ namespace ScreenRuler
                 // Turning the hook off stops global events from calling into the layer forms while
                 // the application shuts down.
                 this.systemHookMain.Enabled = false;
+
+                // Mono's NotifyIcon does not join the components container, so it is disposed here;
+                // otherwise its finalizer removes the tray icon at exit and never returns.
+                this.notifyIconMain.Dispose();
             }
             catch { }
         }

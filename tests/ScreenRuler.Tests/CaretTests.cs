@@ -19,9 +19,7 @@ namespace ScreenRuler.Tests
 
         public CaretTests()
         {
-            Process search = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --pid " + logo.Id + " --class xlogo") { UseShellExecute = false, RedirectStandardOutput = true });
-            window = search.StandardOutput.ReadLine();
-            search.WaitForExit();
+            window = FindWindow("--pid " + logo.Id + " --class xlogo");
             Caret(120);
         }
 

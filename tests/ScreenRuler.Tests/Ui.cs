@@ -89,5 +89,14 @@ namespace ScreenRuler.Tests
         {
             Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }).WaitForExit();
         }
+
+        /// <summary>The id of the shown X window that xdotool search finds with these terms, once it is there.</summary>
+        protected static string FindWindow(string terms)
+        {
+            Process search = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible " + terms) { UseShellExecute = false, RedirectStandardOutput = true });
+            string window = search.StandardOutput.ReadLine();
+            search.WaitForExit();
+            return window;
+        }
     }
 }
