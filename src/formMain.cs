@@ -305,7 +305,8 @@ namespace ScreenRuler
 
                 // Attaching this thread's input to the foreground window's thread lets the
                 // following GetFocus and GetCaretPos answer for the application the user is typing
-                // in, rather than for this program.
+                // in, rather than for this program. The threads are detached again once the caret
+                // is read, so they don't go on sharing focus and keyboard state.
                 AttachThreadInput(GetWindowThreadProcessId(pForegroundWindow, out lpdwProcessId), GetCurrentThreadId(), true);
 
                 //Get caret sometimes doesn't work with some apps.
@@ -322,6 +323,7 @@ namespace ScreenRuler
                 // at screen (300, 200) becomes (340, 320), the point Screen.FromPoint and
                 // MoveRuler need.
                 ClientToScreen(pControl, ref caretLocation);
+                AttachThreadInput(GetWindowThreadProcessId(pForegroundWindow, out lpdwProcessId), GetCurrentThreadId(), false);
 
                 // Overlay mode ignores y, so no height lookup is needed; MoveRuler only makes sure
                 // the tint covers the screen holding the caret.
@@ -386,6 +388,7 @@ namespace ScreenRuler
                             // Font.Height is the font's line spacing in pixels, used below as the
                             // height of the caret line.
                             this.fheight = f.Height;
+                            f.Dispose();
                         }
                         catch
                         {
