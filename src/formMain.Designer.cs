@@ -505,7 +505,7 @@ namespace ScreenRuler
             this.checkBoxShowOnLaunch.Name = "checkBoxShowOnLaunch";
             this.toolTipMinimise.SetToolTip(this.checkBoxShowOnLaunch, resources.GetString("checkBoxShowOnLaunch.ToolTip"));
             this.checkBoxShowOnLaunch.UseVisualStyleBackColor = true;
-            this.checkBoxShowOnLaunch.CheckedChanged += new System.EventHandler(this.checkBoxMinimiseOnStartup_CheckedChanged);
+            this.checkBoxShowOnLaunch.CheckedChanged += new System.EventHandler(this.checkBoxShowOnLaunch_CheckedChanged);
             // 
             // timerMinimise
             // 
@@ -620,7 +620,7 @@ namespace ScreenRuler
             this.toolStripMenuItemHelpHelp.BackgroundImage = null;
             this.toolStripMenuItemHelpHelp.Name = "toolStripMenuItemHelpHelp";
             this.toolStripMenuItemHelpHelp.ShortcutKeyDisplayString = null;
-            this.toolStripMenuItemHelpHelp.Click += new System.EventHandler(this.toolStripMenuItemFileHelpHelp_Click);
+            this.toolStripMenuItemHelpHelp.Click += new System.EventHandler(this.toolStripMenuItemHelpHelp_Click);
             // 
             // toolStripMenuItemAbout
             // 

@@ -298,7 +298,7 @@ namespace ScreenRuler
                 uint lpdwProcessId = 0;
                 this.fheight = 0;
                 int capChars = 256;
-                StringBuilder className = new StringBuilder(capChars);
+                StringBuilder windowTitle = new StringBuilder(capChars);
                 bool doGetCaretPos = true;
 
                 pForegroundWindow = GetForegroundWindow();
@@ -340,7 +340,7 @@ namespace ScreenRuler
                 // GetWindowText fills this buffer with the foreground window's title, and the
                 // branches below match suffixes in that title. IndexOf(...) > 0 requires text
                 // before the suffix, so a title that starts with it matches none of them.
-                if (GetWindowText(pForegroundWindow, className, capChars) > 0)
+                if (GetWindowText(pForegroundWindow, windowTitle, capChars) > 0)
                 {
                     //If Word 98% Thread.CurrentThread.Join due to
                     //Application.DoEvents in LogicNP.Shellobjects.Systemhook.OnReceiveSystemHookData
@@ -349,7 +349,7 @@ namespace ScreenRuler
                     //Put a thread on Word FontSize
 
                     //Prepare to catch failure due to foreground Word document being saved.
-                    if (className.ToString().IndexOf("- Microsoft Word") > 0)
+                    if (windowTitle.ToString().IndexOf("- Microsoft Word") > 0)
                     {
                         try
                         {
@@ -362,9 +362,9 @@ namespace ScreenRuler
                             this.fheight = 0;
                         }
                     }
-                    else if (className.ToString().IndexOf("- Windows Internet Explorer") > 0 ||
-                        className.ToString().IndexOf("- Google Chrome") > 0 ||
-                        className.ToString().IndexOf("- Mozilla Firefox") > 0)
+                    else if (windowTitle.ToString().IndexOf("- Windows Internet Explorer") > 0 ||
+                        windowTitle.ToString().IndexOf("- Google Chrome") > 0 ||
+                        windowTitle.ToString().IndexOf("- Mozilla Firefox") > 0)
                     {
                         //These have their own caret highlighting, so if they have their own caret showing (e.g. not in Outlook)
                         //then don't move the ruler to the caret.
@@ -1216,7 +1216,7 @@ namespace ScreenRuler
             catch { }
         }
 
-        private void checkBoxMinimiseOnStartup_CheckedChanged(object sender, System.EventArgs e)
+        private void checkBoxShowOnLaunch_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
@@ -1450,7 +1450,7 @@ namespace ScreenRuler
             }
         }
 
-        private void toolStripMenuItemFileHelpHelp_Click(object sender, EventArgs e)
+        private void toolStripMenuItemHelpHelp_Click(object sender, EventArgs e)
         {
             LoadHelp();
         }
