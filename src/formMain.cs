@@ -546,14 +546,14 @@ namespace ScreenRuler
                             // at 449 and runs for 102 rows.
                             middleForm.Height = rHeight + 2;
                         }
-                        middleForm.Top = topForm.Top + topForm.Height - 1;
+                        middleForm.Top = topForm.Top + topForm.Height - OVERLAP;
                         if (bottomForm.Height != scrn.Bounds.Height)
                         {
                             bottomForm.Height = scrn.Bounds.Height;
                         }
                         // The bottom shade starts one pixel inside the strip, at 449 + 102 - 1 =
                         // 550, and runs a full screen height down, past the screen edge.
-                        bottomForm.Top = middleForm.Top + middleForm.Height - 1;
+                        bottomForm.Top = middleForm.Top + middleForm.Height - OVERLAP;
 
                         // Pending window messages are processed here so the moves above take
                         // effect before the repaint. This can also deliver further hook events,
@@ -624,13 +624,13 @@ namespace ScreenRuler
                             middleForm.Height = rHeight + 2;
                         }
 
-                        middleForm.Top = topForm.Top + topForm.Height - 1;
+                        middleForm.Top = topForm.Top + topForm.Height - OVERLAP;
 
                         if (bottomForm.Height != scrn.Bounds.Height)
                         {
                             bottomForm.Height = scrn.Bounds.Height;
                         }
-                        bottomForm.Top = middleForm.Top + middleForm.Height - 1;
+                        bottomForm.Top = middleForm.Top + middleForm.Height - OVERLAP;
 
                         Application.DoEvents();
 
